@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine, not the engine.
+namespace UnityEngine;
+
+public enum ForceMode
+{
+    Force,
+    Impulse
+}

@@ -1,0 +1,17 @@
+// Stand-in for the Unity engine, not the engine.
+namespace UnityEngine;
+
+public class ParticleSystem : Component
+{
+    public bool isPlaying { get; private set; }
+
+    public void Play()
+    {
+        isPlaying = true;
+    }
+
+    public void Stop()
+    {
+        isPlaying = false;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine, not the engine.
+using System;
+
+namespace UnityEngine;
+
+public class SerializeField : Attribute
+{
+}
