@@ -67,7 +67,7 @@ public class ResonanceListener : MonoBehaviour {
         {
             // Credits spawn before Destroy below, so they outlive this enemy; only when isKing is
             // set.
-            GameObject credit = Instantiate(credits, creditsPos.position, creditsPos.rotation);
+            Instantiate(credits, creditsPos.position, creditsPos.rotation);
         }
         Instantiate(deathObject, transform.position, Quaternion.identity);
         // Plays the GameController-tagged object's AudioSource, found once in Start.
