@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class ToneWall : MonoBehaviour
 {
-    [HeaderAttribute("Renderer")]
+    [Header("Renderer")]
     [SerializeField]
     public Renderer rend;
     public Material C_mat;
@@ -18,7 +18,7 @@ public class ToneWall : MonoBehaviour
     public bool overridePitch;
     public AudioEmission.Pitch setOverridePitch;
 
-    [HeaderAttribute("Pitch Values")]
+    [Header("Pitch Values")]
     [SerializeField]
     public float CPitch = 1.0f;
     public float DPitch = 1.0f;
@@ -26,7 +26,7 @@ public class ToneWall : MonoBehaviour
     public float GPitch = 1.0f;
     private float srcPitch = 1.0f;
 
-    [HeaderAttribute("Shift Variables")]
+    [Header("Shift Variables")]
     [SerializeField]
     public bool canShift;
     private int ammountHasShifted;
