@@ -14,6 +14,7 @@ public class SceneTest
     public SceneTest()
     {
         GameObject.scene.Clear();
+        // Twice, so that no key was held in the frame before either.
         Input.SetKeys();
         Input.SetKeys();
         Time.time = 0;
